@@ -156,5 +156,33 @@ namespace WebPrint
             [In, MarshalAs(UnmanagedType.BStr), DefaultParameterValue("")] string PrintValue5,
             [In, MarshalAs(UnmanagedType.BStr), DefaultParameterValue("")] string PrintValue6,
             [In, MarshalAs(UnmanagedType.BStr), DefaultParameterValue("")] string ExportFileName);
+
+        /// <summary>
+        /// The events of IWebPrintUnitEvents_Event; the runtime hands their handlers to
+        /// IWebPrintUnitEvents_EventProvider.
+        /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IWebPrintUnitEvents_OnActivateEventHandler OnActivate;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IWebPrintUnitEvents_OnClickEventHandler OnClick;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IWebPrintUnitEvents_OnCreateEventHandler OnCreate;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IWebPrintUnitEvents_OnDblClickEventHandler OnDblClick;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IWebPrintUnitEvents_OnDestroyEventHandler OnDestroy;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IWebPrintUnitEvents_OnDeactivateEventHandler OnDeactivate;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IWebPrintUnitEvents_OnKeyPressEventHandler OnKeyPress;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IWebPrintUnitEvents_OnPaintEventHandler OnPaint;
     }
 }

@@ -180,6 +180,40 @@ namespace WebPrint
     void OnPaint();
   }
   
+  /// <summary>WebPrintUnit Control</summary>
+  [ComImport()]
+  [Guid("602FFB24-207D-4124-B02E-BEE245FE02B5")]
+  [CoClass(typeof(WebPrintUnitClass))]
+  public interface WebPrintUnit : IWebPrintUnit, IWebPrintUnitEvents_Event
+  {
+  }
+  
+  /// <summary>
+  /// The events of IWebPrintUnitEvents as .NET events; a handler added on the COM object is
+  /// handed to IWebPrintUnitEvents_EventProvider, which advises a sink for it.
+  /// </summary>
+  [ComEventInterface(typeof(IWebPrintUnitEvents), typeof(IWebPrintUnitEvents_EventProvider))]
+  [ComVisible(false)]
+  public interface IWebPrintUnitEvents_Event
+  {
+    
+    event IWebPrintUnitEvents_OnActivateEventHandler OnActivate;
+    
+    event IWebPrintUnitEvents_OnClickEventHandler OnClick;
+    
+    event IWebPrintUnitEvents_OnCreateEventHandler OnCreate;
+    
+    event IWebPrintUnitEvents_OnDblClickEventHandler OnDblClick;
+    
+    event IWebPrintUnitEvents_OnDestroyEventHandler OnDestroy;
+    
+    event IWebPrintUnitEvents_OnDeactivateEventHandler OnDeactivate;
+    
+    event IWebPrintUnitEvents_OnKeyPressEventHandler OnKeyPress;
+    
+    event IWebPrintUnitEvents_OnPaintEventHandler OnPaint;
+  }
+  
   /// <summary>Enumerations</summary>
   [Guid("5e20958b-95bc-440c-889b-a0f6e12e41b5")]
   public enum TxActiveFormBorderStyle

@@ -127,7 +127,13 @@ namespace PrintControl
                     }
                     ThreadEx.StartThread(new System.Threading.ThreadStart(() =>
                     {
-                        HttpClient.HttpGet(strServerUrl);
+                        try
+                        {
+                            HttpClient.HttpGet(strServerUrl);
+                        }
+                        catch (Exception)
+                        {//通知发出即不管，失败不影响打印
+                        }
                     }));
                 }
             }
