@@ -59,7 +59,8 @@ namespace WebPrint
         #endregion
 
         /// <summary>
-        /// Unadvises every sink still listed and releases the connection point. Dispose calls it.
+        /// Unadvises every sink still listed and releases the connection point. It hides
+        /// Object.Finalize rather than overriding it, so only Dispose calls it.
         /// </summary>
         public void Finalize()
         {

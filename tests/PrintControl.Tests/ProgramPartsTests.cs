@@ -59,7 +59,7 @@ namespace PrintControl.Tests
                     {
                         RunningMainForm form = new RunningMainForm();
                         form.Receive(Message.Create(form.Handle, 0x0400, IntPtr.Zero, lParam));
-                        form.Receive(Message.Create(form.Handle, WinAPI.WMA_InterPro, IntPtr.Zero, lParam));
+                        form.Receive(Message.Create(form.Handle, 0x004A, IntPtr.Zero, lParam)); // WM_COPYDATA
                     };
                     return other;
                 });
