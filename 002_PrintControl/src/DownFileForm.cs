@@ -41,7 +41,7 @@ namespace PrintControl
 
         private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            this.DialogResult = DialogResult.OK;
+            this.DialogResult = (e.Error == null && !e.Cancelled) ? DialogResult.OK : DialogResult.Cancel;
         }
 
         private void client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)

@@ -88,6 +88,7 @@ namespace PrintControl
             if (strText.Length < 10)
             {
                 System.Windows.Forms.MessageBox.Show("报表文件内容错误", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.IO.File.Delete(strDownFile);
                 Application.Exit();
                 return;
             }
@@ -101,6 +102,7 @@ namespace PrintControl
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show("报表文件内容转换为JSON异常：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.IO.File.Delete(strDownFile);
                 Application.Exit();
                 return;
             }
@@ -119,11 +121,11 @@ namespace PrintControl
                 {
                     if (strServerUrl.Contains("?"))
                     {
-                        strServerUrl = strServerUrl + "&cookie=" + strCookie;
+                        strServerUrl = strServerUrl + "&cookie=" + Uri.EscapeDataString(strCookie);
                     }
                     else
                     {
-                        strServerUrl = strServerUrl + "?cookie=" + strCookie;
+                        strServerUrl = strServerUrl + "?cookie=" + Uri.EscapeDataString(strCookie);
                     }
                     ThreadEx.StartThread(new System.Threading.ThreadStart(() =>
                     {
@@ -422,7 +424,7 @@ namespace PrintControl
             {
                 return "";
             }
-            if (System.IO.File.Exists(strExportFile))
+            if (System.IO.File.Exists(strExportFile) && System.IO.Path.GetExtension(strExportFile).ToLower() == ".pdf")
             {
                 System.IO.File.Delete(strExportFile);
                 return strExportFile;
@@ -446,7 +448,7 @@ namespace PrintControl
             bool bCreateDir = false;
             string root = System.IO.Path.GetPathRoot(strDir);
             int i = root.Length + 1;
-            while (strDir.IndexOf('\\', i) > i)
+            while (strDir.IndexOf('\\', i) >= i)
             {
                 int pathEnd = strDir.IndexOf('\\', i);
                 string dir1 = strDir.Substring(0, pathEnd);

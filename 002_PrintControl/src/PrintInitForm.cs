@@ -45,7 +45,7 @@ namespace PrintControl
         ///		|--shell
         ///		|--open
         ///		|--command
-        ///		|--(默认)	REG_SZ	程序路径 "%1"
+        ///		|--(默认)	REG_SZ	"程序路径" "%1"
         /// </summary>
         public bool RegisterInit()
         {
@@ -58,7 +58,7 @@ namespace PrintControl
                 //生成键名					TorreTorPrint 
                 //键值类型					REG_SZ 	
                 //键值					        URL:TorreTorPrint Protocol Handler
-                Microsoft.Win32.RegistryKey printKey = HKLM.OpenSubKey("TorreTorPrint");
+                Microsoft.Win32.RegistryKey printKey = HKLM.OpenSubKey("TorreTorPrint", true);
 
                 if (printKey == null)
                 {
@@ -77,8 +77,10 @@ namespace PrintControl
                 //--------------------------------------------
                 //字符串值名					默认
                 //类型					REG_SZ 	
-                //数据				        程序路径 "%1"
-                key.SetValue("", appPath + " \"%1\"", Microsoft.Win32.RegistryValueKind.String);
+                //数据				        "程序路径" "%1"
+                key.SetValue("", "\"" + appPath + "\" \"%1\"", Microsoft.Win32.RegistryValueKind.String);
+                key.Close();
+                printKey.Close();
 
                 HKLM.Close();
                 

@@ -80,6 +80,13 @@ namespace PrintControl.Tests
                 export = PrintRun.Start(server.Link(@"{ ""Method"": ""ExportReportPdf"", ""ExportPdfFileName"": """ + strOldPdf + @""" }"));
                 Assert.EndsWith(" ExportFileName=" + strOldPdf, Line(export, "ExportPDF"));
                 Assert.False(File.Exists(strOldPdf));
+
+                // 不是 PDF 的已有文件不删
+                string strOther = Path.Combine(strDir, "notes.txt");
+                File.WriteAllText(strOther, "keep");
+                export = PrintRun.Start(server.Link(@"{ ""Method"": ""ExportReportPdf"", ""ExportPdfFileName"": """ + strOther + @""" }"));
+                Assert.EndsWith(" ExportFileName=" + strOther, Line(export, "ExportPDF"));
+                Assert.Equal("keep", File.ReadAllText(strOther));
             }
             Directory.Delete(strDir, true);
         }

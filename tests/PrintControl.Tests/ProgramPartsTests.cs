@@ -32,7 +32,7 @@ namespace PrintControl.Tests
                 Assert.Equal("URL:TorreTorPrint Protocol Handler", key.GetValue(""));
                 Assert.Equal("", key.GetValue("URL Protocol"));
                 Assert.Equal(new[] { "shell" }, key.GetSubKeyNames());
-                Assert.Equal(Application.ExecutablePath + " \"%1\"", key.OpenSubKey(@"shell\open\command").GetValue(""));
+                Assert.Equal("\"" + Application.ExecutablePath + "\" \"%1\"", key.OpenSubKey(@"shell\open\command").GetValue(""));
             }
         }
 
@@ -72,7 +72,7 @@ namespace PrintControl.Tests
         }
 
         [Fact]
-        public void DownFileFormDownloadsOverAnOldFileAndClosesWithOK()
+        public void DownFileFormDownloadsOverAnOldFileAndClosesWithOKOnlyWhenTheDownloadWorked()
         {
             string strFile = Path.GetTempFileName();
             File.WriteAllText(strFile, "old content that is longer than the new");
@@ -80,6 +80,7 @@ namespace PrintControl.Tests
             {
                 string strUrl = server.Put("report.fr3", "new report");
                 DialogResult result = DialogResult.None;
+                DialogResult failed = DialogResult.None;
                 string strShown = null;
                 PrintRun.InProcess(r =>
                 {
@@ -88,12 +89,18 @@ namespace PrintControl.Tests
                         result = form.ShowDialog();
                         strShown = form.Controls["lb_fileName"].Text;
                     }
+                    using (DownFileForm form = new DownFileForm(strFile + ".missing", server.Root + "missing.fr3"))
+                    {
+                        failed = form.ShowDialog();
+                    }
                 });
 
                 Assert.Equal(DialogResult.OK, result);
                 Assert.Equal(strFile, strShown);
                 Assert.Equal("new report", File.ReadAllText(strFile));
+                Assert.NotEqual(DialogResult.OK, failed);
             }
+            File.Delete(strFile + ".missing");
             File.Delete(strFile);
         }
 
